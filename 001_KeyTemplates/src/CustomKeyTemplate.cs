@@ -33,6 +33,9 @@ namespace KeyTemplates
             }
 
             grpx.FillRectangle(BackgroundBrush, new Rectangle((int)key.Left, (int)key.Top, (int)key.Width, (int)key.Height));
+            // The stock gray brush is shared and must not be disposed; the created ones are ours.
+            if (BackgroundBrush != Brushes.Gray)
+                BackgroundBrush.Dispose();
 
             // Draw the content of regular keys                         
             if (key is RegularKey)
@@ -60,12 +63,13 @@ namespace KeyTemplates
 
                 // Every label uses LowerCaseForeground whatever the case shown, so the upper and
                 // alter colours set on the template are not used here.
-                grpx.DrawString(strToDraw, font, new SolidBrush(LowerCaseForeground), new RectangleF(key.Left, key.Top, key.Width, key.Height),
-                new StringFormat()
+                using (Brush textBrush = new SolidBrush(LowerCaseForeground))
+                using (StringFormat format = new StringFormat()
                 {
                     Alignment = StringAlignment.Center,
                     LineAlignment = StringAlignment.Center
-                });          
+                })
+                    grpx.DrawString(strToDraw, font, textBrush, new RectangleF(key.Left, key.Top, key.Width, key.Height), format);
             }
 
             // Draw the content of special key 
@@ -79,15 +83,17 @@ namespace KeyTemplates
                 // it looks held down even when the pointer is away.
                 if (specialKey.IsLocked)
                 {
-                    grpx.FillRectangle(this.PressedBackground.CreateBrush(rect), 
-                        new Rectangle((int)key.Left, (int)key.Top, (int)key.Width, (int)key.Height));
+                    using (Brush pressedBrush = this.PressedBackground.CreateBrush(rect))
+                        grpx.FillRectangle(pressedBrush, 
+                            new Rectangle((int)key.Left, (int)key.Top, (int)key.Width, (int)key.Height));
                 }
-                grpx.DrawString(specialKey.Content.ToString(), font, new SolidBrush(LowerCaseForeground), new RectangleF(key.Left, key.Top, key.Width, key.Height),
-                new StringFormat()
+                using (Brush textBrush = new SolidBrush(LowerCaseForeground))
+                using (StringFormat format = new StringFormat()
                 {
                     Alignment = StringAlignment.Center,
                     LineAlignment = StringAlignment.Center
-                });               
+                })
+                    grpx.DrawString(specialKey.Content.ToString(), font, textBrush, new RectangleF(key.Left, key.Top, key.Width, key.Height), format);
 
             }
 
@@ -119,12 +125,13 @@ namespace KeyTemplates
                 SizeF size = grpx.MeasureString(numPadKey.NumCase, font);
                 
 
-                grpx.DrawString(strToDraw , font, new SolidBrush(LowerCaseForeground), new RectangleF(key.Left, key.Top, key.Width, key.Height),
-                new StringFormat()
+                using (Brush textBrush = new SolidBrush(LowerCaseForeground))
+                using (StringFormat format = new StringFormat()
                 {
                     Alignment = StringAlignment.Center,
                     LineAlignment = StringAlignment.Center
-                });
+                })
+                    grpx.DrawString(strToDraw , font, textBrush, new RectangleF(key.Left, key.Top, key.Width, key.Height), format);
             }
          
             // The border is drawn last so neither the background fills nor the label text cover

@@ -32,8 +32,8 @@ namespace KeyTemplates
                     virtualKeyboard1.KeyTemplate = new MindFusion.UI.WinForms.KeyTemplate();
                     // Resource name is namespace plus file name; if it is not embedded the stream
                     // is null.
-                    virtualKeyboard1.TemplateLayout = MindFusion.UI.WinForms.KeyboardLayout.Create(
-                        this.GetType().Assembly.GetManifestResourceStream("KeyTemplates.CustomLayout.xml"));
+                    using (System.IO.Stream stream = this.GetType().Assembly.GetManifestResourceStream("KeyTemplates.CustomLayout.xml"))
+                        virtualKeyboard1.TemplateLayout = MindFusion.UI.WinForms.KeyboardLayout.Create(stream);
                     break;
 
                 case 0:

@@ -28,8 +28,8 @@ namespace Layouts
 
         case 2:
           // The resource name must match the embedded file's manifest name, or the stream is null.
-          this.virtualKeyboard1.TemplateLayout
-            = KeyboardLayout.Create(GetType().Assembly.GetManifestResourceStream("Layouts.CustomLayout.xml"));
+          using (System.IO.Stream stream = GetType().Assembly.GetManifestResourceStream("Layouts.CustomLayout.xml"))
+            this.virtualKeyboard1.TemplateLayout = KeyboardLayout.Create(stream);
           break;
       }
     }
