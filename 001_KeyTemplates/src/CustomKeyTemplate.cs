@@ -32,7 +32,7 @@ namespace KeyTemplates
                     break;
             }
 
-            grpx.FillRectangle(BackgroundBrush, new Rectangle((int)key.Left, (int)key.Top, (int)key.Width, (int)key.Height));
+            grpx.FillRectangle(BackgroundBrush, rect);
             // The stock gray brush is shared and must not be disposed; the created ones are ours.
             if (BackgroundBrush != Brushes.Gray)
                 BackgroundBrush.Dispose();
@@ -59,8 +59,6 @@ namespace KeyTemplates
                     strToDraw = regularKey.CapitalCase;
                 }
 
-                SizeF size = grpx.MeasureString(strToDraw, font);
-
                 // Every label uses LowerCaseForeground whatever the case shown, so the upper and
                 // alter colours set on the template are not used here.
                 using (Brush textBrush = new SolidBrush(LowerCaseForeground))
@@ -77,15 +75,12 @@ namespace KeyTemplates
             {
                 SpecialKey specialKey = key as SpecialKey;
 
-                SizeF size = grpx.MeasureString(specialKey.Content.ToString(), font);
-
                 // A locked special key gets the pressed background painted over the mode fill, so
                 // it looks held down even when the pointer is away.
                 if (specialKey.IsLocked)
                 {
                     using (Brush pressedBrush = this.PressedBackground.CreateBrush(rect))
-                        grpx.FillRectangle(pressedBrush, 
-                            new Rectangle((int)key.Left, (int)key.Top, (int)key.Width, (int)key.Height));
+                        grpx.FillRectangle(pressedBrush, rect);
                 }
                 using (Brush textBrush = new SolidBrush(LowerCaseForeground))
                 using (StringFormat format = new StringFormat()
@@ -122,9 +117,6 @@ namespace KeyTemplates
                     }
                 }
 
-                SizeF size = grpx.MeasureString(numPadKey.NumCase, font);
-                
-
                 using (Brush textBrush = new SolidBrush(LowerCaseForeground))
                 using (StringFormat format = new StringFormat()
                 {
@@ -136,7 +128,7 @@ namespace KeyTemplates
          
             // The border is drawn last so neither the background fills nor the label text cover
             // it.
-            grpx.DrawRectangle(Border, new Rectangle((int)key.Left, (int)key.Top, (int)key.Width, (int)key.Height));
+            grpx.DrawRectangle(Border, rect);
            
         }
     }
