@@ -12,7 +12,7 @@ namespace KeyTemplates
     {
         public override void Draw(Graphics grpx, Key key, Mode mode, Font font)
         {
-            Brush BackgroundBrush = Brushes.Gray;
+            Brush backgroundBrush = Brushes.Gray;
             // Key bounds are floats; the casts truncate toward zero, so 10.7 becomes 10 for the
             // fill, the locked overlay and the border.
             Rectangle rect = new Rectangle((int)key.Left, (int)key.Top, (int)key.Width, (int)key.Height); 
@@ -22,20 +22,20 @@ namespace KeyTemplates
             switch (mode)
             {
                 case Mode.Normal:
-                    BackgroundBrush = this.Background.CreateBrush(rect);
+                    backgroundBrush = this.Background.CreateBrush(rect);
                     break;
                 case Mode.Hover:
-                    BackgroundBrush = this.HoverBackground.CreateBrush(rect);
+                    backgroundBrush = this.HoverBackground.CreateBrush(rect);
                     break;
                 case Mode.Pressed:
-                    BackgroundBrush = this.PressedBackground.CreateBrush(rect);
+                    backgroundBrush = this.PressedBackground.CreateBrush(rect);
                     break;
             }
 
-            grpx.FillRectangle(BackgroundBrush, rect);
+            grpx.FillRectangle(backgroundBrush, rect);
             // The stock gray brush is shared and must not be disposed; the created ones are ours.
-            if (BackgroundBrush != Brushes.Gray)
-                BackgroundBrush.Dispose();
+            if (backgroundBrush != Brushes.Gray)
+                backgroundBrush.Dispose();
 
             // Draw the content of regular keys                         
             if (key is RegularKey)
